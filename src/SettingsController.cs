@@ -54,8 +54,8 @@ public class SettingsController : MonoBehaviour
     {
         
         Debug.LogError("CP");
-        jo.Call("MainADinit", new object[0]);
-        jo.Call("showInters", new object[0]);
+        jo?.Call("MainADinit", new object[0]);
+        jo?.Call("showInters", new object[0]);
         settingsPopup.SetActive(true);
 
         privacyButton.SetActive(false);
